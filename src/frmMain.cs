@@ -297,6 +297,11 @@ namespace InternetSpeed
                 notifyIconMain.Visible = true;
                 LoadcontextMenuStripMainNoti(true, false, true);
             }
+            // Under Mono, Show() on the minimized widget raises Resize while it is still minimized,
+            // so the branch above hides it again and the restore that follows leaves it hidden.
+            // A window that exists and is restored is shown here.
+            else if (!Visible && IsHandleCreated)
+                Show();
         }
 
         private void notifyIconMain_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -553,7 +558,7 @@ namespace InternetSpeed
             _SystemValue = _TextFileDB.GetSystemValueInProperty(_SystemValue);
             int fontsize = _SystemValue.FontSize;
 
-            if (e.KeyCode == Keys.S)
+            if (e.KeyCode == Keys.S && !e.Control)
                 OpenSettingUI();
             else if (e.KeyCode == Keys.Q)
             {

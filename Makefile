@@ -1,0 +1,38 @@
+# make test: builds the program, its tests and the stand-ins of stubs/, then runs every test under Xvfb
+#            with the openbox window manager (minimizing to the tray needs one).
+# make run:  builds them and starts the program on this display with the stand-ins of stubs/.
+BIN        := src/bin/Debug
+TEST_BIN   := tests/InternetSpeed.Tests/bin/Debug
+STUB_PORT  ?= 8089
+# A folder under /tmp holding the names of the Windows programs the menu opens, each a link to
+# stubs/winprog, and the donation address (Mono starts an address as a path below the current folder).
+LINKS      ?= /tmp/InternetSpeed-stubs
+WINPROGS   := snippingtool NCPA.cpl ms-settings:network-status resmon taskmgr msinfo32 inetcpl.cpl \
+              sysdm.cpl control appwiz.cpl desk.cpl shell:Downloads
+DONATION   := $(shell sed -n '/"strUrlDonation"/{n;s/.*<value>\(.*\)<\/value>.*/\1/p}' src/Resources/CommonRes.resx)
+# The program runs under a copy of mono named after it, so that its process bears its name as on
+# Windows and Common.PriorProcess can find a running instance.
+STUBS_ENV  := PATH="$(LINKS):$$PATH" http_proxy=http://127.0.0.1:$(STUB_PORT)/
+
+.PHONY: build run test links
+
+build:
+	xbuild /nologo /verbosity:quiet InternetSpeed.sln
+	gcc -shared -fPIC -o $(BIN)/libwininet.so stubs/wininet.c
+	cp $(BIN)/libwininet.so $(TEST_BIN)/
+	cp "$$(readlink -f "$$(command -v mono)")" $(BIN)/InternetSpeed
+	cp $(BIN)/InternetSpeed $(TEST_BIN)/
+
+links:
+	for name in $(WINPROGS) $(DONATION); do mkdir -p "$$(dirname "$(LINKS)/$$name")"; \
+	  ln -sf "$(CURDIR)/stubs/winprog" "$(LINKS)/$$name"; done
+
+run: build links
+	python3 stubs/internet.py $(STUB_PORT) & server=$$!; \
+	cd $(LINKS) && $(STUBS_ENV) "$(CURDIR)/$(BIN)/InternetSpeed" "$(CURDIR)/$(BIN)/InternetSpeed.exe"; kill $$server
+
+test: build links
+	rm -rf "$(LINKS)/config" "$(LINKS)/winprog.log"; python3 stubs/internet.py $(STUB_PORT) & server=$$!; \
+	cd $(LINKS) && $(STUBS_ENV) XDG_CONFIG_HOME="$(LINKS)/config" WINPROG_LOG="$(LINKS)/winprog.log" \
+	  xvfb-run -a sh -c 'openbox >/dev/null 2>&1 & sleep 1; nunit-console -nologo -noshadow "$(CURDIR)/$(TEST_BIN)/InternetSpeed.Tests.dll"'; \
+	status=$$?; kill $$server; exit $$status
