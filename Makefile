@@ -10,8 +10,6 @@ LINKS      ?= /tmp/InternetSpeed-stubs
 WINPROGS   := snippingtool NCPA.cpl ms-settings:network-status resmon taskmgr msinfo32 inetcpl.cpl \
               sysdm.cpl control appwiz.cpl desk.cpl shell:Downloads
 DONATION   := $(shell sed -n '/"strUrlDonation"/{n;s/.*<value>\(.*\)<\/value>.*/\1/p}' src/Resources/CommonRes.resx)
-# The program runs under a copy of mono named after it, so that its process bears its name as on
-# Windows and Common.PriorProcess can find a running instance.
 STUBS_ENV  := PATH="$(LINKS):$$PATH" http_proxy=http://127.0.0.1:$(STUB_PORT)/
 
 .PHONY: build run test links
@@ -20,6 +18,8 @@ build:
 	xbuild /nologo /verbosity:quiet InternetSpeed.sln
 	gcc -shared -fPIC -o $(BIN)/libwininet.so stubs/wininet.c
 	cp $(BIN)/libwininet.so $(TEST_BIN)/
+	# The program runs under a copy of mono named after it, so that its process bears its name as
+	# on Windows and Common.PriorProcess finds a running instance.
 	cp "$$(readlink -f "$$(command -v mono)")" $(BIN)/InternetSpeed
 	cp $(BIN)/InternetSpeed $(TEST_BIN)/
 

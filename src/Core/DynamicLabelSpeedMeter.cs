@@ -22,7 +22,9 @@ namespace InternetSpeed.Core
         /// </summary>
         public void UpdateLabelForeColor(double[] upDownSpeed, Label lblDownloadSpeed, Label lblUploadSpeed, Label lblDownloadIcon, Label lblUploadIcon, string themeColorName, Color backColor)
         {
-            Color textColor = backColor.GetBrightness() > 0.5 ? Color.Black : Color.White;
+            // Perceived lightness: yellow is light, red and blue are dark.
+            double lightness = (0.299 * backColor.R + 0.587 * backColor.G + 0.114 * backColor.B) / 255;
+            Color textColor = lightness > 0.5 ? Color.Black : Color.White;
             lblDownloadSpeed.ForeColor = textColor;
             lblUploadSpeed.ForeColor = textColor;
             lblDownloadIcon.ForeColor = upDownSpeed[0] > 0 ? Color.LimeGreen : textColor;

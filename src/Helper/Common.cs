@@ -207,10 +207,23 @@ namespace InternetSpeed.Helper
                     // Only the first IPv4 unicast address is reported, as several lines of text.
                     return ip.Address.ToString() +
                            "\n  IPv4Mask:      " + ip.IPv4Mask.ToString() +
-                           "\n  Address Preferred Lifetime:      " + ip.AddressPreferredLifetime.ToString();
+                           "\n  Address Preferred Lifetime:      " + AddressPreferredLifetime(ip);
                 }
             }
             return "Not Found";
+        }
+
+        private static string AddressPreferredLifetime(UnicastIPAddressInformation ip)
+        {
+            try
+            {
+                return ip.AddressPreferredLifetime.ToString();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono does not implement the lifetime on Linux.
+                return "Not Available";
+            }
         }
 
         public static string ConnectionDetails(NetworkInterface _NetworkInterface)

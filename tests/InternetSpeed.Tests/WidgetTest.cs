@@ -2,6 +2,7 @@ using InternetSpeed.Data;
 using NUnit.Framework;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -33,8 +34,9 @@ namespace InternetSpeed.Tests
             BeforeStart();
             Main = Program.CreateMainForm();
             Main.Show();
-            // The splash closes after two seconds and brings the widget back.
-            Assert.IsTrue(Pump(() => Main.Visible && Main.WindowState == FormWindowState.Normal && !Application.OpenForms.OfType<frmSplashForm>().Any()));
+            // The splash closes after two seconds and brings the widget back to its place.
+            Assert.IsTrue(Pump(() => Main.Visible && Main.WindowState == FormWindowState.Normal && !Application.OpenForms.OfType<frmSplashForm>().Any()
+                                     && Main.PointToScreen(Point.Empty) == Main.Location));
         }
 
         protected virtual void BeforeStart() { }
@@ -144,7 +146,7 @@ namespace InternetSpeed.Tests
         /// <summary>
         /// Sends the bytes from one socket to another on 127.0.0.1, which the loopback adapter counts.
         /// </summary>
-        protected static void SendOverLoopback(int bytes)
+        public static void SendOverLoopback(int bytes)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
