@@ -14,12 +14,12 @@ STUBS_ENV  := PATH="$(LINKS):$$PATH" http_proxy=http://127.0.0.1:$(STUB_PORT)/
 
 .PHONY: build run test links
 
+# The program runs under a copy of mono named after it (InternetSpeed beside the .exe), so that its
+# process bears its name as on Windows and Common.PriorProcess finds a running instance.
 build:
 	xbuild /nologo /verbosity:quiet InternetSpeed.sln
 	gcc -shared -fPIC -o $(BIN)/libwininet.so stubs/wininet.c
 	cp $(BIN)/libwininet.so $(TEST_BIN)/
-	# The program runs under a copy of mono named after it, so that its process bears its name as
-	# on Windows and Common.PriorProcess finds a running instance.
 	cp "$$(readlink -f "$$(command -v mono)")" $(BIN)/InternetSpeed
 	cp $(BIN)/InternetSpeed $(TEST_BIN)/
 
