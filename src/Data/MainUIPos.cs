@@ -1,3 +1,4 @@
+using InternetSpeed.Helper;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -44,7 +45,7 @@ namespace InternetSpeed.Data
         {
             // A minimized form has no real position to keep.
             if (_Form.WindowState != FormWindowState.Minimized)
-                Helper.Common.WriteIntoFile(_FilePath, _Form.Left + "," + _Form.Top);
+                Common.WriteIntoFile(_FilePath, _Form.Left + "," + _Form.Top);
         }
     }
 }

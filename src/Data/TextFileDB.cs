@@ -2,6 +2,7 @@ using InternetSpeed.Data.Model;
 using InternetSpeed.Helper;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace InternetSpeed.Data
@@ -32,10 +33,8 @@ namespace InternetSpeed.Data
 
         public void UpdateSystemValue(SystemValue _SystemValue)
         {
-            string lines = string.Empty;
-            foreach (PropertyInfo property in typeof(SystemValue).GetProperties())
-                lines += property.Name + "=" + property.GetValue(_SystemValue) + Environment.NewLine;
-            Common.WriteIntoFile(_FilePath, lines.TrimEnd());
+            Common.WriteIntoFile(_FilePath, string.Join(Environment.NewLine, typeof(SystemValue).GetProperties()
+                                                     .Select(property => property.Name + "=" + property.GetValue(_SystemValue))));
         }
 
         /// <summary>
