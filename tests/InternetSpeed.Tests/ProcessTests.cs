@@ -1,4 +1,3 @@
-using InternetSpeed.Data;
 using NUnit.Framework;
 using System;
 using System.Diagnostics;
@@ -14,7 +13,7 @@ namespace InternetSpeed.Tests
     public class ProcessTests
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
-        private static readonly string PositionFile = TextFileDB.DataFilePath("MainUIPos.txt");
+        private static readonly string PositionFile = WidgetTest.PositionFile;
 
         private static Process StartProgram()
         {
@@ -68,7 +67,7 @@ namespace InternetSpeed.Tests
         [SetUp]
         public void FreshSettings()
         {
-            File.Delete(TextFileDB.DataFilePath("SystemValue.txt"));
+            File.Delete(WidgetTest.SettingsFile);
             File.Delete(PositionFile);
         }
 

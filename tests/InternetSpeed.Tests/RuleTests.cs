@@ -15,8 +15,8 @@ namespace InternetSpeed.Tests
     [TestFixture]
     public class RuleTests
     {
-        private static readonly string SettingsFile = TextFileDB.DataFilePath("SystemValue.txt");
-        private static readonly string PositionFile = TextFileDB.DataFilePath("MainUIPos.txt");
+        private static readonly string SettingsFile = WidgetTest.SettingsFile;
+        private static readonly string PositionFile = WidgetTest.PositionFile;
         private static readonly double[] Zeros = { 0, 0 };
 
         [Test]
@@ -55,7 +55,7 @@ namespace InternetSpeed.Tests
         [Test]
         public void SpeedIsCounterChangePerSecondInUnitAndZeroWithoutEarlierCount()
         {
-            NetworkInterface loopback = NetworkInterface.GetAllNetworkInterfaces().First(face => face.NetworkInterfaceType == NetworkInterfaceType.Loopback);
+            NetworkInterface loopback = WidgetTest.Loopback;
             var kilobits = new InternetUpDownSpeed();
             var kilobytes = new InternetUpDownSpeed();
             CollectionAssert.AreEqual(Zeros, kilobits.UploadDownLoadSpeed(loopback, "Kbps"));

@@ -23,8 +23,8 @@ namespace InternetSpeed.Tests
     public abstract class WidgetTest
     {
         protected frmMain Main;
-        protected static readonly string SettingsFile = TextFileDB.DataFilePath("SystemValue.txt");
-        protected static readonly string PositionFile = TextFileDB.DataFilePath("MainUIPos.txt");
+        public static readonly string SettingsFile = TextFileDB.DataFilePath("SystemValue.txt");
+        public static readonly string PositionFile = TextFileDB.DataFilePath("MainUIPos.txt");
 
         [SetUp]
         public void StartWidget()
@@ -138,7 +138,7 @@ namespace InternetSpeed.Tests
             return File.ReadAllLines(SettingsFile).Single(line => line.StartsWith(name + "=")).Substring(name.Length + 1);
         }
 
-        protected static NetworkInterface Loopback
+        public static NetworkInterface Loopback
         {
             get { return NetworkInterface.GetAllNetworkInterfaces().First(face => face.NetworkInterfaceType == NetworkInterfaceType.Loopback); }
         }
