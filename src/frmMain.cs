@@ -537,6 +537,7 @@ namespace InternetSpeed
                 // Environment.Exit ends the process without raising FormClosing or FormClosed.
                 // That is why the position is saved just above, and why the closing handlers'
                 // saving does not run on this path.
+                notifyIconMain.Dispose();
                 Environment.Exit(0);
             }
         }
@@ -547,6 +548,7 @@ namespace InternetSpeed
             if (dialogResult == DialogResult.Yes)
             {
                 _MainUIPos.UpdateLastPos();
+                notifyIconMain.Dispose();
                 Environment.Exit(0);
             }
         }
@@ -566,6 +568,7 @@ namespace InternetSpeed
                 if (dialogResult == DialogResult.Yes)
                 {
                     _MainUIPos.UpdateLastPos();
+                    notifyIconMain.Dispose();
                     Environment.Exit(0);
                 }
             }
