@@ -1,7 +1,6 @@
 using InternetSpeed.Core;
 using InternetSpeed.Data;
 using InternetSpeed.Data.Model;
-using InternetSpeed.Tools;
 using NUnit.Framework;
 using System.Drawing;
 using System.IO;
@@ -87,19 +86,6 @@ namespace InternetSpeed.Tests
             Assert.AreEqual(new[] { Color.Black, Color.Black, Color.LimeGreen, Color.Black }, new[] { download.ForeColor, upload.ForeColor, downloadIcon.ForeColor, uploadIcon.ForeColor });
             meter.UpdateLabelForeColor(new[] { 0.0, 5 }, download, upload, downloadIcon, uploadIcon, "Navy", Color.Navy);
             Assert.AreEqual(new[] { Color.White, Color.White, Color.White, Color.LimeGreen }, new[] { download.ForeColor, upload.ForeColor, downloadIcon.ForeColor, uploadIcon.ForeColor });
-        }
-
-        [Test]
-        public void InTaskBarPlacesFormInsideTheStripAtRight()
-        {
-            Rectangle screen = Screen.PrimaryScreen.Bounds;
-            using (var form = new Form { Size = new Size(100, 30) })
-            {
-                WindowPosition.InTaskBar(form, 40, WinTaskbarInfo.TaskBarLocation.BOTTOM);
-                Assert.That(form.Top >= screen.Bottom - 40 && form.Bottom <= screen.Bottom && form.Left > screen.Width / 2 && form.Right < screen.Right, form.Bounds.ToString());
-                WindowPosition.InTaskBar(form, 40, WinTaskbarInfo.TaskBarLocation.TOP);
-                Assert.That(form.Top >= 0 && form.Bottom <= 40, form.Bounds.ToString());
-            }
         }
     }
 }

@@ -77,9 +77,8 @@ namespace InternetSpeed.Tests
             Assert.AreEqual(Color.DimGray, Main.BackColor);
             Assert.AreEqual(Color.White, Main.lblDownloadSpeed.ForeColor);
 
-            // Xvfb's screen is black where nothing is drawn, the taskbar's place included.
             SaveTheme("WTaskbar");
-            Assert.AreEqual(Color.Black.ToArgb(), Main.BackColor.ToArgb());
+            Assert.IsTrue(IsPanelBlue(Main.BackColor), Main.BackColor.ToString());
             Assert.AreEqual(Color.White, Main.lblDownloadSpeed.ForeColor);
 
             using (var beside = new Form { BackColor = Color.Yellow, FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual })

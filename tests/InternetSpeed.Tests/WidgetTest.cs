@@ -45,6 +45,9 @@ namespace InternetSpeed.Tests
         public void CloseWidget()
         {
             Main.myTimer.Stop();
+            // Mono's NotifyIcon ignores the container it is given, so disposing the form leaves the
+            // icon docked in the tray, and its finalizer then hangs the end of the test run.
+            Main.notifyIconMain.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
         }
@@ -136,6 +139,14 @@ namespace InternetSpeed.Tests
         protected string Setting(string name)
         {
             return File.ReadAllLines(SettingsFile).Single(line => line.StartsWith(name + "=")).Substring(name.Length + 1);
+        }
+
+        /// <summary>
+        /// The blue of make test's panel, trayer's tint 0x3355aa, give or take its rounding.
+        /// </summary>
+        protected static bool IsPanelBlue(Color color)
+        {
+            return Math.Abs(color.R - 0x33) + Math.Abs(color.G - 0x55) + Math.Abs(color.B - 0xaa) <= 3;
         }
 
         public static NetworkInterface Loopback

@@ -41,12 +41,17 @@ namespace InternetSpeed.Tests
         }
 
         [Test]
-        public void KeepInTaskbarIsRefusedWhileTaskbarTakesNoRoom()
+        public void KeepInTaskbarPlacesWidgetInTheStripInItsColourAndSaves()
         {
-            // Under Xvfb there is no taskbar, so the working area is the whole screen.
-            var messages = Answering(DialogResult.OK, () => ClickMenu("Keep in Taskbar"));
-            StringAssert.Contains("Auto Hide", messages[0]);
-            Assert.AreEqual("False", Setting("keepInTaskbar"));
+            // make test's panel: a 40 px strip at the bottom of the screen. The placement is read
+            // before events are handled, as openbox then pushes the widget partly out of the strip.
+            Rectangle screen = Screen.PrimaryScreen.Bounds;
+            MenuItem("Keep in Taskbar").PerformClick();
+            Assert.That(Main.Top >= screen.Bottom - 40 && Main.Bottom <= screen.Bottom && Main.Left > screen.Width / 2 && Main.Right < screen.Right, Main.Bounds.ToString());
+            Assert.AreEqual(Main.Left + "," + Main.Top, File.ReadAllText(PositionFile).Trim());
+            Assert.IsTrue(IsPanelBlue(Main.BackColor), Main.BackColor.ToString());
+            Assert.AreEqual("WTaskbar", Setting("ThemeColorName"));
+            Assert.AreEqual("True", Setting("keepInTaskbar"));
         }
 
         [Test]
