@@ -39,6 +39,7 @@ namespace InternetSpeed
 
         public bool IsSettingOpened = false;
         bool IsSplashFormOn = true;
+        bool IsLoadRetried = false;
         public bool IsTestSpeedOpened = false;
         public bool IsDataUsagesStata = false;
         private bool _dragging = false;
@@ -80,14 +81,15 @@ namespace InternetSpeed
                 // Runs before UITheme, whose "Background" branch samples the screen next to the
                 // form's current position.
                 _MainUIPos.SetDefaultPos();
-                // When IsNICManuallySelect is true, the internet-connected adapter found now is
-                // used and its name is saved. Otherwise the adapter is looked up by the saved
-                // NICName.
-                if (_SystemValue.IsNICManuallySelect)
+                // When IsNICManuallySelect is false, the internet-connected adapter found now is
+                // used and its name, when there is one, is saved. Otherwise the adapter is looked
+                // up by the saved NICName.
+                if (!_SystemValue.IsNICManuallySelect)
                 {
                     _NetworkInterface = _NICInfo.GetInternetConnectedNIC();
                     LocalIPAddress = Common.GetLocalIPAddress();
-                    _SystemValue.NICName = _NetworkInterface.Name;
+                    if (_NetworkInterface != null)
+                        _SystemValue.NICName = _NetworkInterface.Name;
                     _TextFileDB.UpdateSystemValue(_SystemValue);
                 }
                 else
@@ -124,21 +126,24 @@ namespace InternetSpeed
             catch (Exception ex)
             {
                 // Any failure in the steps above lands here. IfFileEmpty is called and the whole
-                // load starts again from the top, so every step must be able to run more than
-                // once.
+                // load starts again from the top once, with the default settings, so every step
+                // must be able to run more than once. A second failure is passed on.
+                if (IsLoadRetried)
+                    throw;
+                IsLoadRetried = true;
                 _TextFileDB.IfFileEmpty();
+                _SystemValue = _TextFileDB.GetDefaultSystemValueInProperty(_SystemValue);
                 FormLoadAction();
             }
         }
         private void CallUpdateDownloadUploadLabel()
         {
             // Elapsed on a System.Timers.Timer runs on a pool thread when no SynchronizingObject
-            // is set, and UpdateDownloadUploadLabel writes label text directly, so the
-            // cross-thread check is switched off before the timer starts. The flag is static and
-            // applies to every control in the process.
-            Control.CheckForIllegalCrossThreadCalls = false;
-            // Each call adds one more subscription, so a second call would make every tick run the
-            // update twice.
+            // is set, and UpdateDownloadUploadLabel writes label text directly, so the form is set
+            // as SynchronizingObject and Elapsed is raised on its UI thread.
+            myTimer.SynchronizingObject = this;
+            // Removed first, so a second call, as a retried load makes, keeps one subscription.
+            myTimer.Elapsed -= new ElapsedEventHandler(UpdateDownloadUploadLabel);
             myTimer.Elapsed += new ElapsedEventHandler(UpdateDownloadUploadLabel);
             myTimer.Start();
         }
@@ -318,13 +323,15 @@ namespace InternetSpeed
             // Disposed here so the icon leaves the tray as the form closes.
             notifyIconMain.Dispose();
             _MainUIPos.UpdateLastPos();
-            _SystemValue.NICName = _NetworkInterface.Name;
+            if (_NetworkInterface != null)
+                _SystemValue.NICName = _NetworkInterface.Name;
             _TextFileDB.UpdateSystemValue(_SystemValue);
         }
 
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            _SystemValue.NICName = _NetworkInterface.Name;
+            if (_NetworkInterface != null)
+                _SystemValue.NICName = _NetworkInterface.Name;
             _TextFileDB.UpdateSystemValue(_SystemValue);
         }
 
@@ -579,7 +586,7 @@ namespace InternetSpeed
                 else
                 {
                     Show();
-                    WindowState = FormWindowState.Minimized;
+                    WindowState = FormWindowState.Normal;
                     LoadcontextMenuStripMainNoti(false, true, false);
                 }
             }
@@ -665,6 +672,7 @@ namespace InternetSpeed
             }
 
             // A restore also forces always-on-top and picks the adapter anew.
+            _SystemValue.AlwaysOnTop = true;
             SetAlwaysOnTopStatus(true);
             _NetworkInterface = _NICInfo.GetInternetConnectedNIC();
             LocalIPAddress = Common.GetLocalIPAddress();
@@ -887,7 +895,8 @@ namespace InternetSpeed
             {
                 _NetworkInterface = _NICInfo.GetInternetConnectedNIC();
                 _SystemValue.IsNICManuallySelect = false;
-                _SystemValue.NICName = _NetworkInterface.Name;
+                if (_NetworkInterface != null)
+                    _SystemValue.NICName = _NetworkInterface.Name;
                 LocalIPAddress = Common.GetLocalIPAddress();
             }
             _TextFileDB.UpdateSystemValue(_SystemValue);

@@ -72,11 +72,11 @@ namespace InternetSpeed.Helper
         }
 
         /// <summary>
-        /// Returns true for every name except exactly NICType.Ethernet, "Wi-Fi" included.
+        /// Returns true for every name except exactly NICType.Ethernet and NICType.WiFi.
         /// </summary>
         public static bool NotEthernetOrWifi(NetworkInterface _NetworkInterface)
         {
-            if (_NetworkInterface.Name != NICType.Ethernet)
+            if (_NetworkInterface.Name != NICType.Ethernet && _NetworkInterface.Name != NICType.WiFi)
                 return true;
 
             return false;
@@ -101,11 +101,13 @@ namespace InternetSpeed.Helper
                                                         && face.Name != "OVPN");
                                                         
 
-                // With several candidates, only the adapter named "Ethernet" is taken. The result
-                // is null if none has that name, and SingleOrDefault throws if more than one does.
+                // With several candidates, the adapter named "Ethernet" is taken, else the one named
+                // "Wi-Fi", else the first. SingleOrDefault throws if more than one has that name.
                 if (availableNetworkInterface.Count() > 1)
                 {
-                    networkInterface = availableNetworkInterface.Where(face => face.Name == "Ethernet").SingleOrDefault();
+                    networkInterface = availableNetworkInterface.Where(face => face.Name == "Ethernet").SingleOrDefault()
+                                       ?? availableNetworkInterface.Where(face => face.Name == "Wi-Fi").SingleOrDefault()
+                                       ?? availableNetworkInterface.First();
                 }
                 else
                 {
@@ -124,10 +126,9 @@ namespace InternetSpeed.Helper
         {
             NetworkInterface[] NI = NetworkInterface.GetAllNetworkInterfaces();
 
-            // Operator precedence makes the Up check apply only to "Ethernet"; an adapter named
-            // "Wi-Fi" matches whatever its status.
-            var netAdapters = NI.Where(face => (face.OperationalStatus == OperationalStatus.Up && face.Name == "Ethernet")
-                                             || face.Name == "Wi-Fi");
+            // Only an adapter that is up, named "Ethernet" or "Wi-Fi", matches.
+            var netAdapters = NI.Where(face => face.OperationalStatus == OperationalStatus.Up
+                                             && (face.Name == "Ethernet" || face.Name == "Wi-Fi"));
 
             if (netAdapters.Count() > 1)
             {
@@ -161,9 +162,10 @@ namespace InternetSpeed.Helper
                 {
                     string url = "http://checkip.dyndns.org/";
                     System.Net.WebRequest req = System.Net.WebRequest.Create(url);
-                    System.Net.WebResponse resp = await req.GetResponseAsync();
-                    System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());
-                    string response = sr.ReadToEnd().Trim();
+                    string response;
+                    using (System.Net.WebResponse resp = await req.GetResponseAsync())
+                    using (System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream()))
+                        response = sr.ReadToEnd().Trim();
                     // The reply is parsed by position: split at ':', drop the leading space, cut
                     // at the first '<'. "Current IP Address: a.b.c.d</body>" gives "a.b.c.d".
                     string[] a = response.Split(':');
@@ -228,8 +230,8 @@ namespace InternetSpeed.Helper
 
         public static string ConnectionDetails(NetworkInterface _NetworkInterface)
         {
-            // The argument is replaced by a fresh lookup on every call.
-            _NetworkInterface = GetInternetConnectedNetworkInterface();
+            // A fresh lookup is made only when no adapter is given.
+            _NetworkInterface = _NetworkInterface ?? GetInternetConnectedNetworkInterface();
             if (_NetworkInterface == null)
                 return "No active NIC card have found in your device.";
 
@@ -266,10 +268,11 @@ namespace InternetSpeed.Helper
         public static string GetDownloadDirPath()
         {
             string downloadPath = string.Empty;
-            var registry = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Main");
-
-            if (registry != null)
-                downloadPath = (string)registry.GetValue("Default Download Directory");
+            using (var registry = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Main"))
+            {
+                if (registry != null)
+                    downloadPath = (string)registry.GetValue("Default Download Directory");
+            }
 
             // Falls back to "downloads" under the user profile when the key or the value is
             // missing or empty.

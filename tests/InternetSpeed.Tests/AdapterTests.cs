@@ -39,12 +39,13 @@ namespace InternetSpeed.Tests
         [Test]
         public void ConnectionInfoShowsConnectedAdapterAndPublicAddress()
         {
+            Main._NetworkInterface = Loopback;
             ClickMenu("Connection Info");
             frmNetworkInfo info = OpenForm<frmNetworkInfo>();
             Label publicIP = Find<Label>(info, "lblPublicIP");
             // The internet stand-in answers with the caller's own address.
             Assert.IsTrue(Pump(() => publicIP.Text.EndsWith("127.0.0.1"), 5), publicIP.Text);
-            StringAssert.Contains("Network Interface Name:      " + new NICInfo().GetInternetConnectedNIC().Name, Find<Label>(info, "lblDetails").Text);
+            StringAssert.Contains("Network Interface Name:      " + Loopback.Name, Find<Label>(info, "lblDetails").Text);
         }
 
         [Test]

@@ -18,6 +18,10 @@ namespace InternetSpeed.Tests
             Assert.AreEqual(FormWindowState.Normal, Main.WindowState);
 
             CollectionAssert.AreEqual(new[] { "Application already showing On-Screen" }, Answering(DialogResult.OK, () => PressKey(Keys.Control | Keys.S)));
+            PressKey(Keys.Control | Keys.H);
+            Assert.IsTrue(Pump(() => !Main.Visible, 2));
+            PressKey(Keys.Control | Keys.S);
+            Assert.IsTrue(Pump(() => Main.Visible && Main.WindowState == FormWindowState.Normal, 2));
             ClickMenu("Hide");
             Assert.IsTrue(Pump(() => !Main.Visible, 2));
             Assert.AreEqual(FormWindowState.Minimized, Main.WindowState);
@@ -101,7 +105,14 @@ namespace InternetSpeed.Tests
             Assert.IsFalse(File.Exists(PositionFile));
 
             Main._NetworkInterface = Loopback;
+            Raise(Main, "OnFormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
+            Assert.AreEqual(Loopback.Name, Setting("NICName"));
+
+            // Without an adapter the settings are saved all the same, the adapter name kept.
+            Main._NetworkInterface = null;
+            Main._SystemValue.UnitSpeed = "KBps";
             Main.Close();
+            Assert.AreEqual("KBps", Setting("UnitSpeed"));
             Assert.AreEqual(Loopback.Name, Setting("NICName"));
         }
     }
