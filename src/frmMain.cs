@@ -197,7 +197,7 @@ namespace InternetSpeed
                     _Color = Color.FromName(ThemeColorName);
                 }
                 BackColor = _Color;
-                LebelBackColor(_Color);
+                LabelBackColor(_Color);
                 _calculatedDUSpeed.UpdateLabelForeColor(UpDownSpeed, lblDownloadSpeed, lblUploadSpeed, lblDownloadIcon, lblUploadIcon, ThemeColorName, _Color);
             }
             catch (Exception ex)
@@ -214,7 +214,7 @@ namespace InternetSpeed
         /// The exit label keeps red on white under every theme; only the four speed labels follow
         /// the given colour.
         /// </summary>
-        public void LebelBackColor(System.Drawing.Color _Color)
+        public void LabelBackColor(System.Drawing.Color _Color)
         {
             //Set BackColor for all labels
             lblExit.BackColor = System.Drawing.Color.Red;
@@ -247,28 +247,28 @@ namespace InternetSpeed
         /// Tick counter for AutoSelectNIC, cycling from 1 to 11. Adapter checks run when it is 5 or
         /// 10, so at the 1000 ms rate they come 5 s and then 6 s apart, alternating.
         /// </summary>
-        int SpeedRefeshCount = 1;
+        int SpeedRefreshCount = 1;
 
         private void AutoSelectNIC()
         {
             try
             {
-                bool IsChageNIC = false;
-                if (SpeedRefeshCount % 5 == 0)
+                bool IsChangeNIC = false;
+                if (SpeedRefreshCount % 5 == 0)
                 {
                     // The null test comes first so the later tests can read Name. Any one reason
                     // forces a fresh pick. The IP test compares with the address stored when the
                     // adapter was last chosen.
                     if (_NetworkInterface == null)
-                        IsChageNIC = true;
+                        IsChangeNIC = true;
                     else if (!Common.CheckNet())
-                        IsChageNIC = true;
+                        IsChangeNIC = true;
                     else if (_NetworkInterface.Name != NICType.Ethernet && _NetworkInterface.Name != NICType.WiFi)
-                        IsChageNIC = true;
+                        IsChangeNIC = true;
                     else if (LocalIPAddress != Common.GetLocalIPAddress())
-                        IsChageNIC = true;
+                        IsChangeNIC = true;
                 }
-                if (IsChageNIC)
+                if (IsChangeNIC)
                 {
                     _NetworkInterface = _NICInfo.GetInternetConnectedNIC();
                     LocalIPAddress = Common.GetLocalIPAddress();
@@ -276,10 +276,10 @@ namespace InternetSpeed
 
                 // Reset on 11 instead of counting on, which keeps the value small and gives the
                 // 5/6 tick rhythm above.
-                if (SpeedRefeshCount % 11 == 0)
-                    SpeedRefeshCount = 1;
+                if (SpeedRefreshCount % 11 == 0)
+                    SpeedRefreshCount = 1;
                 else
-                    SpeedRefeshCount++;
+                    SpeedRefreshCount++;
             }
             catch (Exception ex)
             {
