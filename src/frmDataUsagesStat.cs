@@ -20,7 +20,7 @@ namespace InternetSpeed
 
         private void frmDataUsagesStat_Load(object sender, EventArgs e)
         {
-            _frmMain.IsDataUsagesStata = true;
+            _frmMain.IsDataUsagesStatOpened = true;
             if (_frmMain._NetworkInterface == null)
             {
                 lblUsages.Text = CommonRes.strNoNIC;
@@ -34,7 +34,7 @@ namespace InternetSpeed
 
         private void frmDataUsagesStat_FormClosed(object sender, FormClosedEventArgs e)
         {
-            _frmMain.IsDataUsagesStata = false;
+            _frmMain.IsDataUsagesStatOpened = false;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace InternetSpeed
         private frmSetting _frmSetting;
         private frmSplashForm _frmSplashForm;
         private frmTestSpeed _frmTestSpeed;
-        private frmDataUsagesStat _frmDataUsagesStata;
+        private frmDataUsagesStat _frmDataUsagesStat;
         private Color _Color;
         public System.Timers.Timer myTimer = new System.Timers.Timer();
         
@@ -41,7 +41,7 @@ namespace InternetSpeed
         bool IsSplashFormOn = true;
         bool IsLoadRetried = false;
         public bool IsTestSpeedOpened = false;
-        public bool IsDataUsagesStata = false;
+        public bool IsDataUsagesStatOpened = false;
         private bool _dragging = false;
         private Point _start_point = new Point(0, 0);
 
@@ -950,16 +950,16 @@ namespace InternetSpeed
         {
             Show();
             WindowState = FormWindowState.Normal;
-            if (IsDataUsagesStata)
+            if (IsDataUsagesStatOpened)
             {
-                _frmDataUsagesStata.Close();
-                _frmDataUsagesStata = new frmDataUsagesStat(this);
-                _frmDataUsagesStata.Show();
+                _frmDataUsagesStat.Close();
+                _frmDataUsagesStat = new frmDataUsagesStat(this);
+                _frmDataUsagesStat.Show();
             }
             else
             {
-                _frmDataUsagesStata = new frmDataUsagesStat(this);
-                _frmDataUsagesStata.Show();
+                _frmDataUsagesStat = new frmDataUsagesStat(this);
+                _frmDataUsagesStat.Show();
             }
         }
 
@@ -970,16 +970,16 @@ namespace InternetSpeed
         {
             Show();
             WindowState = FormWindowState.Normal;
-            if (IsDataUsagesStata)
+            if (IsDataUsagesStatOpened)
             {
-                _frmDataUsagesStata.Close();
-                _frmDataUsagesStata = new frmDataUsagesStat(this);
-                _frmDataUsagesStata.Show();
+                _frmDataUsagesStat.Close();
+                _frmDataUsagesStat = new frmDataUsagesStat(this);
+                _frmDataUsagesStat.Show();
             }
             else
             {
-                _frmDataUsagesStata = new frmDataUsagesStat(this);
-                _frmDataUsagesStata.Show();
+                _frmDataUsagesStat = new frmDataUsagesStat(this);
+                _frmDataUsagesStat.Show();
             }
         }
     }

@@ -66,10 +66,10 @@ namespace InternetSpeed.Tests
             Main._NetworkInterface = Loopback;
             var usages = new frmDataUsagesStat(Main);
             usages.Show();
-            Assert.IsTrue(Main.IsDataUsagesStata);
+            Assert.IsTrue(Main.IsDataUsagesStatOpened);
             StringAssert.Contains("Downloaded:", Find<Label>(usages, "lblUsages").Text);
             usages.Close();
-            Assert.IsFalse(Main.IsDataUsagesStata);
+            Assert.IsFalse(Main.IsDataUsagesStatOpened);
         }
     }
 }
