@@ -30,7 +30,7 @@ namespace InternetSpeed
             this.toolStripMenuItemSlow = new System.Windows.Forms.ToolStripMenuItem();
             this.adaptersNICToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.autoNICSelectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.netwokInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.networkInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.alwaysOnTopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.changeUIPositionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataUsagesStatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -42,7 +42,7 @@ namespace InternetSpeed
             this.resourceMonitorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.taskManagerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.systemInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.networkExplorerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.internetPropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.systemPropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.controlPanelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addRemoveProgramsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -81,7 +81,7 @@ namespace InternetSpeed
             this.speedRefreshTimeToolStripMenuItem,
             this.adaptersNICToolStripMenuItem,
             this.autoNICSelectToolStripMenuItem,
-            this.netwokInfoToolStripMenuItem,
+            this.networkInfoToolStripMenuItem,
             this.alwaysOnTopToolStripMenuItem,
             this.changeUIPositionToolStripMenuItem,
             this.dataUsagesStatToolStripMenuItem,
@@ -181,12 +181,12 @@ namespace InternetSpeed
             this.autoNICSelectToolStripMenuItem.Text = "Auto Select NIC";
             this.autoNICSelectToolStripMenuItem.Click += new System.EventHandler(this.autoNICSelectToolStripMenuItem_Click);
             // 
-            // netwokInfoToolStripMenuItem
+            // networkInfoToolStripMenuItem
             // 
-            this.netwokInfoToolStripMenuItem.Name = "netwokInfoToolStripMenuItem";
-            this.netwokInfoToolStripMenuItem.Size = new System.Drawing.Size(189, 22);
-            this.netwokInfoToolStripMenuItem.Text = "Connection Info";
-            this.netwokInfoToolStripMenuItem.Click += new System.EventHandler(this.netwokInfoToolStripMenuItem_Click);
+            this.networkInfoToolStripMenuItem.Name = "networkInfoToolStripMenuItem";
+            this.networkInfoToolStripMenuItem.Size = new System.Drawing.Size(189, 22);
+            this.networkInfoToolStripMenuItem.Text = "Connection Info";
+            this.networkInfoToolStripMenuItem.Click += new System.EventHandler(this.networkInfoToolStripMenuItem_Click);
             // 
             // alwaysOnTopToolStripMenuItem
             // 
@@ -233,7 +233,7 @@ namespace InternetSpeed
             this.resourceMonitorToolStripMenuItem,
             this.taskManagerToolStripMenuItem,
             this.systemInformationToolStripMenuItem,
-            this.networkExplorerToolStripMenuItem,
+            this.internetPropertiesToolStripMenuItem,
             this.systemPropertiesToolStripMenuItem,
             this.controlPanelToolStripMenuItem,
             this.addRemoveProgramsToolStripMenuItem,
@@ -278,12 +278,12 @@ namespace InternetSpeed
             this.systemInformationToolStripMenuItem.Text = "System Information";
             this.systemInformationToolStripMenuItem.Click += new System.EventHandler(this.systemInformationToolStripMenuItem_Click);
             // 
-            // networkExplorerToolStripMenuItem
+            // internetPropertiesToolStripMenuItem
             // 
-            this.networkExplorerToolStripMenuItem.Name = "networkExplorerToolStripMenuItem";
-            this.networkExplorerToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
-            this.networkExplorerToolStripMenuItem.Text = "Internet Properties";
-            this.networkExplorerToolStripMenuItem.Click += new System.EventHandler(this.networkExplorerToolStripMenuItem_Click);
+            this.internetPropertiesToolStripMenuItem.Name = "internetPropertiesToolStripMenuItem";
+            this.internetPropertiesToolStripMenuItem.Size = new System.Drawing.Size(198, 22);
+            this.internetPropertiesToolStripMenuItem.Text = "Internet Properties";
+            this.internetPropertiesToolStripMenuItem.Click += new System.EventHandler(this.internetPropertiesToolStripMenuItem_Click);
             // 
             // systemPropertiesToolStripMenuItem
             // 
@@ -469,7 +469,7 @@ namespace InternetSpeed
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuAbout;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuExit;
         private System.Windows.Forms.ToolStripMenuItem defaultSettingToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem netwokInfoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem networkInfoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemkeepInTaskbar;
         private System.Windows.Forms.ToolStripMenuItem speedRefreshTimeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFast;
@@ -480,7 +480,7 @@ namespace InternetSpeed
         private System.Windows.Forms.ToolStripMenuItem adaptersNICToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem quickLinksToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem networkConnectionsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem networkExplorerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem internetPropertiesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem systemPropertiesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem controlPanelToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addRemoveProgramsToolStripMenuItem;

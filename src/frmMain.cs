@@ -523,7 +523,7 @@ namespace InternetSpeed
             }
         }
 
-        private void netwokInfoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void networkInfoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmNetworkInfo frmNetworkInfo = new frmNetworkInfo(this);
             frmNetworkInfo.Show();
@@ -851,7 +851,7 @@ namespace InternetSpeed
             Process.Start("msinfo32");
         }
 
-        private void networkExplorerToolStripMenuItem_Click(object sender, EventArgs e)
+        private void internetPropertiesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start("inetcpl.cpl");
         }
