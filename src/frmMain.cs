@@ -22,7 +22,7 @@ namespace InternetSpeed
         public MainUIPos _MainUIPos;
 
         private InternetUpDownSpeed _internetUpDownSpeed = new InternetUpDownSpeed();
-        private DynamicLabelSpeedMeter _calculatedDUSpeed = new DynamicLabelSpeedMeter();
+        private DynamicLabelSpeedMeter _dynamicLabelSpeedMeter = new DynamicLabelSpeedMeter();
         public NICInfo _NICInfo = new NICInfo();
         private frmSetting _frmSetting;
         private frmSplashForm _frmSplashForm;
@@ -151,12 +151,13 @@ namespace InternetSpeed
         /// <summary>
         /// Indexes follow the Designer's AddRange order: item 0 is Show and item 1 is Hide.
         /// Reordering the menu changes which items these flags control.
+        /// The third flag, for item 2 (Keep in Taskbar), is not applied.
         /// </summary>
-        public void LoadcontextMenuStripMainNoti(bool ItemsOne, bool ItemsTwo, bool ItemsThree)
+        public void LoadcontextMenuStripMainNoti(bool IsShowVisible, bool IsHideVisible, bool IsKeepInTaskbarVisible)
         {
             //Set visibility of main contextMenu Items
-            contextMenuStripMainNoti.Items[0].Visible = ItemsOne;
-            contextMenuStripMainNoti.Items[1].Visible = ItemsTwo;
+            contextMenuStripMainNoti.Items[0].Visible = IsShowVisible;
+            contextMenuStripMainNoti.Items[1].Visible = IsHideVisible;
         }
 
         public void UITheme(string ThemeColorName)
@@ -198,7 +199,7 @@ namespace InternetSpeed
                 }
                 BackColor = _Color;
                 LabelBackColor(_Color);
-                _calculatedDUSpeed.UpdateLabelForeColor(UpDownSpeed, lblDownloadSpeed, lblUploadSpeed, lblDownloadIcon, lblUploadIcon, ThemeColorName, _Color);
+                _dynamicLabelSpeedMeter.UpdateLabelForeColor(UpDownSpeed, lblDownloadSpeed, lblUploadSpeed, lblDownloadIcon, lblUploadIcon, ThemeColorName, _Color);
             }
             catch (Exception ex)
             {
@@ -237,9 +238,9 @@ namespace InternetSpeed
             //Get Upload and Download speed value from UploadDownLoadSpeed() 
             UpDownSpeed = _internetUpDownSpeed.UploadDownLoadSpeed(_NetworkInterface, _SystemValue.UnitSpeed);
 
-            _calculatedDUSpeed.LabelTextUpdate(_SystemValue.UnitSpeed, UpDownSpeed[0], lblDownloadSpeed);
-            _calculatedDUSpeed.LabelTextUpdate(_SystemValue.UnitSpeed, UpDownSpeed[1], lblUploadSpeed);
-            _calculatedDUSpeed.UpdateLabelForeColor(UpDownSpeed, lblDownloadSpeed, lblUploadSpeed, lblDownloadIcon, lblUploadIcon, _SystemValue.ThemeColorName, _Color);
+            _dynamicLabelSpeedMeter.LabelTextUpdate(_SystemValue.UnitSpeed, UpDownSpeed[0], lblDownloadSpeed);
+            _dynamicLabelSpeedMeter.LabelTextUpdate(_SystemValue.UnitSpeed, UpDownSpeed[1], lblUploadSpeed);
+            _dynamicLabelSpeedMeter.UpdateLabelForeColor(UpDownSpeed, lblDownloadSpeed, lblUploadSpeed, lblDownloadIcon, lblUploadIcon, _SystemValue.ThemeColorName, _Color);
             this.TopMost = _SystemValue.AlwaysOnTop;
         }
 
@@ -808,7 +809,7 @@ namespace InternetSpeed
             }
         }
 
-        private void StoreImageFromClipboardAsync()
+        private void StoreImageFromClipboard()
         {
             DataObject data = (DataObject)Clipboard.GetDataObject();
             if (data == null)
