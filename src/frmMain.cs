@@ -174,9 +174,7 @@ namespace InternetSpeed
                 else if (ThemeColorName == "WTaskbar")
                 {
                     var bounds = Screen.FromControl(this).Bounds;
-                    WinTaskbarInfo.TaskBarLocation QueryPos = WinTaskbarInfo.GetTaskBarLocation();
-                    var MyColor = WindowPosition.GetTaskbarColor(QueryPos, bounds.Width, bounds.Height);
-                    _Color = MyColor;
+                    _Color = WindowPosition.GetTaskbarColor(WinTaskbarInfo.GetTaskBarLocation(), bounds.Width, bounds.Height);
                 }
                 else if (ThemeColorName == "Background")
                 {

@@ -168,11 +168,7 @@ namespace InternetSpeed.Helper
                         response = sr.ReadToEnd().Trim();
                     // The reply is parsed by position: split at ':', drop the leading space, cut
                     // at the first '<'. "Current IP Address: a.b.c.d</body>" gives "a.b.c.d".
-                    string[] a = response.Split(':');
-                    string a2 = a[1].Substring(1);
-                    string[] a3 = a2.Split('<');
-                    string a4 = a3[0];
-                    return a4;
+                    return response.Split(':')[1].Substring(1).Split('<')[0];
                 }
                 else
                     return CommonRes.strNoInternet;
